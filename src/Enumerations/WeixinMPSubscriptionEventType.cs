@@ -95,7 +95,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
         public static WeixinMPSubscriptionEventType MenuPicPhotoOrAlbum = new WeixinMPSubscriptionEventType(16, "弹出拍照或者相册发图的事件推送", (e, m) => e.Parameter == ((PicPhotoOrAlbumEventMessage) m).EventKey);
         public static WeixinMPSubscriptionEventType MenuPicWeixin = new WeixinMPSubscriptionEventType(17, "弹出微信相册发图器的事件推送", (e, m) => e.Parameter == ((PicWeixinEventMessage)m).EventKey);
         public static WeixinMPSubscriptionEventType MenuLocationSelect= new WeixinMPSubscriptionEventType(18, "弹出地理位置选择器的事件推送", (e, m) => e.Parameter == ((LocationSelectEventMessage)m).EventKey);
-        public static WeixinMPSubscriptionEventType MenuViewMiniProgram = new WeixinMPSubscriptionEventType(19, "弹出地理位置选择器的事件推送", (e, m) => e.Parameter == ((ViewMiniProgramEventMessage)m).EventKey);
+        public static WeixinMPSubscriptionEventType MenuViewMiniProgram = new WeixinMPSubscriptionEventType(19, "点击菜单跳转小程序的事件推送", (e, m) => e.Parameter == ((ViewMiniProgramEventMessage)m).EventKey);
 
 
         /// <summary>

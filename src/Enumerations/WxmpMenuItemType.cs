@@ -33,7 +33,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
     
      */
     [TypeAlias("WxmpMenuItemType")]
-    public partial class WxmpMenuItemType : Enumeration
+    public abstract partial class WxmpMenuItemType : Enumeration
     {
         /// <summary>
         /// WeChat's own type string for the button, such as "click" or "miniprogram", kept apart
@@ -55,6 +55,12 @@ namespace Sysato.Module.WeixinMP.Enumerations
         /// runtime class name followed by a not-implemented note, e.g. "WxMenuItemClickType 未实现".
         /// </summary>
         public virtual string GetText(WeixinMenuItemBase argSource) => GetType().Name + " 未实现";
+
+        /// <summary>
+        /// Builds the WeChat button of this kind from the fields of the stored menu item that the
+        /// kind reads.
+        /// </summary>
+        public abstract WeixinMenuItemBase CreateMenuItem(WxmpMenuItem wxMenuItem);
 
         #region 定义枚举值
 
