@@ -54,7 +54,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
         /// Fallback for a kind that does not override it: instead of throwing, it returns the
         /// runtime class name followed by a not-implemented note, e.g. "WxMenuItemClickType 未实现".
         /// </summary>
-        public virtual string GetText(WeixinMenuItemBase argSource) => GetType().Name + " 未实现";
+        public virtual string GetText(WeixinMenuItemBase menuItem) => GetType().Name + " 未实现";
 
         /// <summary>
         /// Builds the WeChat button of this kind from the fields of the stored menu item that the
@@ -80,11 +80,11 @@ namespace Sysato.Module.WeixinMP.Enumerations
                 return new WeixinMenuClicked(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource)
+            public override string GetText(WeixinMenuItemBase menuItem)
             {
-                // The cast assumes argSource came from this kind's CreateMenuItem. A button of
+                // The cast assumes menuItem came from this kind's CreateMenuItem. A button of
                 // another kind throws InvalidCastException.
-                return ((WeixinMenuClicked) argSource).Text;
+                return ((WeixinMenuClicked) menuItem).Text;
             }
         }
 
@@ -99,7 +99,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
             }
 
 
-            public override string GetText(WeixinMenuItemBase argSource) => ((WeixinMenuView) argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) => ((WeixinMenuView) menuItem).Text;
 
             /// <summary>
             /// View buttons take Url in place of Key, and Key is not read at all.
@@ -129,7 +129,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
                 return new WeixinMenuScanCodePush(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) => ((WeixinMenuScanCodePush) argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) => ((WeixinMenuScanCodePush) menuItem).Text;
         }
 
         public static WxmpMenuItemType ScancodePush = new WxMenuItemScancodePushType();
@@ -147,7 +147,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
                 return new WeixinMenuScanCodeWaitMsg(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) => ((WeixinMenuScanCodeWaitMsg) argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) => ((WeixinMenuScanCodeWaitMsg) menuItem).Text;
         }
 
         public static WxmpMenuItemType ScancodeWaitmsg = new WxMenuItemScancodeWaitmsgType();
@@ -165,7 +165,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
                 return new WeixinMenuPicSysPhoto(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) => ((WeixinMenuPicSysPhoto) argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) => ((WeixinMenuPicSysPhoto) menuItem).Text;
         }
 
         public static WxmpMenuItemType PicSysphoto = new WxMenuItemPicSysphotoType();
@@ -183,8 +183,8 @@ namespace Sysato.Module.WeixinMP.Enumerations
                 return new WeixinMenuPicPhotoOrAlbum(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource)
-                => ((WeixinMenuPicPhotoOrAlbum) argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem)
+                => ((WeixinMenuPicPhotoOrAlbum) menuItem).Text;
         }
 
         public static WxmpMenuItemType PicPhotoOrAlbum = new WxMenuItemPicPhotoOrAlbumType();
@@ -202,7 +202,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
                 return new WeixinMenuPicWeixin(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource) => ((WeixinMenuPicWeixin) argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) => ((WeixinMenuPicWeixin) menuItem).Text;
         }
 
         public static WxmpMenuItemType PicWeixin = new WxMenuItemPicWeixinType();
@@ -220,8 +220,8 @@ namespace Sysato.Module.WeixinMP.Enumerations
                 return new WeixinMenuLoccationSelect(wxMenuItem.Key, wxMenuItem.Text);
             }
 
-            public override string GetText(WeixinMenuItemBase argSource)
-                => ((WeixinMenuLoccationSelect) argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem)
+                => ((WeixinMenuLoccationSelect) menuItem).Text;
         }
 
         public static WxmpMenuItemType LocationSelect = new WxMenuItemLocationSelectType();
@@ -246,7 +246,7 @@ namespace Sysato.Module.WeixinMP.Enumerations
             /// <summary>
             /// As with the other kinds, a button built by a different kind makes this cast throw.
             /// </summary>
-            public override string GetText(WeixinMenuItemBase argSource) => ((WeixinMenuMiniProgram) argSource).Text;
+            public override string GetText(WeixinMenuItemBase menuItem) => ((WeixinMenuMiniProgram) menuItem).Text;
         }
 
         public static WxmpMenuItemType MiniProgram = new WxMenuItemMiniProgramType();
