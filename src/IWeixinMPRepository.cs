@@ -29,7 +29,7 @@ namespace Sysato.Module.WeixinMP
         /// <summary>
         /// 删除一个Wxmp域对象实体
         /// </summary>
-        /// <param name="wxMpMenuItem"></param>
-        void Delete<T>(T wxMpMenuItem) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain;
+        /// <param name="entity"></param>
+        void Delete<T>(T entity) where T : WeixinMPAggregateRoot, IEntity<long>, IWeixinMPDomain;
     }
 }
